@@ -1,5 +1,4 @@
 using DXP;
-using ImsgParser;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
