@@ -24,12 +24,14 @@ char **GetManufacturerList(const char *bits)
         if (line[0] == '#' || key == NULL)
             continue;
         *key++ = '\0';
+        if (strcmp(line, bits) != 0)
+            continue;
         name = key + strcspn(key, "\t");
         name += strspn(name, "\t");
         end = name + strcspn(name, "\t#\r\n");
         while (end > name && end[-1] == ' ')
             end--;
-        if (strcmp(line, bits) != 0 || end == name)
+        if (end == name)
             continue;
         list = realloc(list, (count + 2) * sizeof(char *));
         list[count] = strndup(name, end - name);

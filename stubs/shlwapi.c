@@ -24,7 +24,6 @@ int StrCmpLogicalW(const uint16_t *a, const uint16_t *b)
             for (; a < ea; a++, b++)
                 if (*a != *b)
                     return (*a < *b) ? -1 : 1;
-            b = eb;
             continue;
         }
         if (lower(*a) != lower(*b))
