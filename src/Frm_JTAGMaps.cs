@@ -11,7 +11,7 @@ namespace JTAGMaps.Source_Code
     /// The Compare function is called internally by the sorting algorithm,
     /// so the comparison logic is kept in this function only (which is defined below)
     /// </summary>
-    class ImsgItemComparer : System.Collections.Generic.IComparer<ImsgItem>
+    class ImsgItemComparer : IComparer<ImsgItem>
     {
         private SortOrder order;
 
@@ -32,8 +32,7 @@ namespace JTAGMaps.Source_Code
         public int Compare(ImsgItem x, ImsgItem y)
         {
             // Natural sort
-            int retVal = -1;
-            retVal = JTAGMaps.Source_Code.SafeNativeMethods.StrCmpLogicalW(x.GetId(), y.GetId());
+            int retVal = SafeNativeMethods.StrCmpLogicalW(x.GetId(), y.GetId());
 
             // Descending Order flag set then invert value
             if (this.order == SortOrder.Descending)
@@ -86,8 +85,7 @@ namespace JTAGMaps.Source_Code
         public int Compare(string x, string y)
         {
             // Natural sort
-            int retVal = -1;
-            retVal = JTAGMaps.Source_Code.SafeNativeMethods.StrCmpLogicalW(x, y);
+            int retVal = SafeNativeMethods.StrCmpLogicalW(x, y);
 
             // Descending Order flag set then invert value
             if (this.order == SortOrder.Descending)
