@@ -55,8 +55,7 @@ namespace JTAGMaps.Source_Code
         public int ToIntRGB()
         {
             string hex_string = String.Format("{0:X2}{1:X2}{2:X2}", red, green, blue);
-        int color_number = int.Parse(hex_string, NumberStyles.AllowHexSpecifier);
-            return color_number;
+            return int.Parse(hex_string, NumberStyles.AllowHexSpecifier);
         }
 
 
@@ -67,8 +66,7 @@ namespace JTAGMaps.Source_Code
         public int ToIntBGR()
         {
             string hex_string = String.Format("{0:X2}{1:X2}{2:X2}", blue, green, red);
-        int color_number = int.Parse(hex_string, NumberStyles.AllowHexSpecifier);
-            return color_number;
+            return int.Parse(hex_string, NumberStyles.AllowHexSpecifier);
         }
 
     }
